@@ -72,7 +72,7 @@ namespace CWrapLowerBLSdk
             eBLColor iColor = (eBLColor)(color);
             switch (iColor)
             {
-                case eBLColor.iBule:
+                case eBLColor.iBlue:
                     busylight.Light(Busylight.BusylightColor.Blue);
                     break;
                 case eBLColor.iGreen:
@@ -112,7 +112,7 @@ namespace CWrapLowerBLSdk
         /// <summary>
         /// 蓝色
         /// </summary>
-        iBule,
+        iBlue,
         /// <summary>
         /// 绿色
         /// </summary>
