@@ -69,8 +69,7 @@ namespace CWrapLowerBLSdk
             // The int maps by declaration order: 0 blue, 1 green, 2 red, 3 yellow. Any other
             // value, negative included, falls to default and leaves the light unchanged while
             // still returning 0.
-            eBLColor iColor = (eBLColor)(color);
-            switch (iColor)
+            switch ((eBLColor)color)
             {
                 case eBLColor.iBlue:
                     busylight.Light(Busylight.BusylightColor.Blue);
